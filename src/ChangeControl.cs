@@ -30,6 +30,7 @@ public class ChangeControl : MonoBehaviour {
 		if( ChangeControll == 0 ) {
 			Right.SetActive(true);
 			Left.SetActive(true);
+			steering.SetActive(false);
 			RedCar.GetComponent<RCCCarControllerV2>().useAccelerometerForSteer = false;
 			RedCar.GetComponent<RCCCarControllerV2> ().steeringWheelControl = false;
 			ChangeControll = 1;

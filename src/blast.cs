@@ -41,7 +41,7 @@ public class blast : MonoBehaviour {
 			gameOverPanel.SetActive (true);
 		AudioListener.volume = 0;
 		Time.timeScale = 0;
-        yield return new WaitForSeconds(2);
+        yield return new WaitForSecondsRealtime(2);
         // Tries Heyzap first, then Unity Ads, and shows AppLovin last without checking whether it
         // is ready.
         if (Heyzap.HZInterstitialAd.isAvailable())
