@@ -3,14 +3,21 @@ using Xunit;
 
 public class CarTests : World
 {
+	ChangeCarColor Livery()
+	{
+		ChangeCarColor color = Make<ChangeCarColor>();
+		color.gameObject.AddComponent<Renderer>();
+		Materials(color);
+		color.FrontFlag = Make<Renderer>("flag");
+		return color;
+	}
+
 	[Fact]
 	public void LiveryButtonPaintsAtOnceAndStartPaintsTheStoredChoice()
 	{
 		ChangeCarColor.CheckColorSelection = 3;
-		ChangeCarColor color = Make<ChangeCarColor>();
-		Renderer body = color.gameObject.AddComponent<Renderer>();
-		Materials(color);
-		color.FrontFlag = Make<Renderer>("flag");
+		ChangeCarColor color = Livery();
+		Renderer body = color.GetComponent<Renderer>();
 		Engine.Frame();
 		Assert.Same(color.China, body.material);
 		Assert.Same(color.FrontFlagChina, color.FrontFlag.material);
@@ -59,10 +66,7 @@ public class CarTests : World
 		Assert.Null(color.BackFlag.material);
 		Assert.False(color.nationalAnthemPlayer.isPlaying);
 
-		ChangeCarColor plain = Make<ChangeCarColor>();
-		plain.gameObject.AddComponent<Renderer>();
-		Materials(plain);
-		plain.FrontFlag = Make<Renderer>("flag");
+		ChangeCarColor plain = Livery();
 		Engine.Frame();
 		Assert.Same(plain.GreenPlan, plain.GetComponent<Renderer>().material);
 		Assert.Null(plain.FrontFlag.material);

@@ -143,18 +143,13 @@ public class LevelTests : World
 	[Fact]
 	public void SnowLevelsSnowAndOtherLevelsHideTheFlash()
 	{
-		sceneManager.level = 4;
-		thundermanager snowy = Weather();
-		Engine.Frame();
-		Assert.True(snowy.Snow.activeSelf);
-		Assert.False(snowy.rain.activeSelf);
-		Assert.False(snowy.gameObject.activeSelf);
-
-		sceneManager.level = 3;
-		thundermanager clear = Weather();
-		Engine.Frame();
-		Assert.False(clear.Snow.activeSelf);
-		Assert.False(clear.rain.activeSelf);
-		Assert.False(clear.gameObject.activeSelf);
+		foreach (int level in new[] { 4, 3 }) {
+			sceneManager.level = level;
+			thundermanager weather = Weather();
+			Engine.Frame();
+			Assert.Equal(level == 4, weather.Snow.activeSelf);
+			Assert.False(weather.rain.activeSelf);
+			Assert.False(weather.gameObject.activeSelf);
+		}
 	}
 }
