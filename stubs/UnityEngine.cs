@@ -378,8 +378,6 @@ namespace UnityEngine
 				destroys.Remove(due);
 				if (due.target is GameObject gameObject)
 					Remove(gameObject);
-				else if (due.target is Component component)
-					component.gameObject.components.Remove(component);
 			}
 			if (pending != null)
 				Load();
