@@ -13,11 +13,11 @@ public class LoadingAds : MonoBehaviour {
 		// Resets the time scale, which blast sets to zero on game over. WaitForSeconds uses scaled
 		// time, so the wait below depends on this.
 		Time.timeScale = 1;
+		StartCoroutine (LevelLoading());
 
 	}
 
 	void Update() {
-		StartCoroutine (LevelLoading());
 	}
 
 	//Solving Crappy i-track Manual Loading Scene;

@@ -31,7 +31,8 @@ public class carstart : MonoBehaviour
 	}
 	public IEnumerator startcar()
 	{		
-		AudioListener.volume = 1f;
+		if (!sceneManager.mute)
+			AudioListener.volume = 1f;
 		audio.PlayOneShot(impact, 0.7f);
 		gameObject.transform.localScale=new Vector3(0,0,0);
 		yield return new WaitForSeconds(0.5f);

@@ -25,7 +25,8 @@ public class sceneManager : MonoBehaviour {
 
 		admob.Admob.Instance().loadInterstitial();
 
-		AudioListener.volume = 1f;
+		if (!mute)
+			AudioListener.volume = 1f;
 	}
 	
 	// Update is called once per frame
@@ -295,6 +296,7 @@ public class sceneManager : MonoBehaviour {
 		admob.Admob.Instance().showNativeBannerRelative(new admob.AdSize(280,132), admob.AdPosition.TOP_RIGHT, 0, "YOUR_ADMOB_NATIVE2_UNIT_ID", "Native2");
 		Application.LoadLevel ("mainmenu");
 		admob.Admob.Instance().removeNativeBanner("Native3");
+		admob.Admob.Instance().removeNativeBanner("Native4");
 	}
 	
 	public void playagain()

@@ -184,6 +184,11 @@ public class CarTests : World
 		Engine.Run(0.5f);
 		Assert.True(canvas.activeSelf);
 		Assert.False(button.gameObject.activeSelf);
+		sceneManager.mute = true;
+		AudioListener.volume = 0;
+		button.gameObject.SetActive(true);
+		button.start1();
+		Assert.Equal(0, AudioListener.volume);
 	}
 
 	[Fact]

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -8,6 +10,9 @@ public class MenuTests : World
 	public void LoadingScreenShowsTheTopBannersAndLoadsTheMenuAfterFourSeconds()
 	{
 		Engine.scenes = new[] { "loading", "mainmenu" };
+		TextWriter console = Console.Out;
+		StringWriter log = new StringWriter();
+		Console.SetOut(log);
 		Make<LoadingAds>();
 		Time.timeScale = 0;
 		Engine.Frame();
@@ -18,6 +23,8 @@ public class MenuTests : World
 		Engine.Run(0.2f);
 		Assert.Equal("mainmenu", Application.loadedLevelName);
 		Assert.Equal(new[] { "Native1", "Native2" }, Ads.banners.Keys.OrderBy(k => k));
+		Console.SetOut(console);
+		Assert.Equal(1, log.ToString().Split("Waiting for Loading").Length - 1);
 	}
 
 	[Fact]
@@ -40,6 +47,11 @@ public class MenuTests : World
 		Assert.True(Ads.interstitialLoaded);
 		Assert.Equal("YOUR_ADMOB_INTERSTITIAL_UNIT_ID", Ads.interstitialUnitId);
 		Assert.Equal(1, AudioListener.volume);
+		sceneManager.mute = true;
+		AudioListener.volume = 0;
+		Menu();
+		Engine.Frame();
+		Assert.Equal(0, AudioListener.volume);
 		menu.gameObject.SendMessage("carrearchose");
 		Assert.True(menu.carrearselection.activeSelf);
 		Assert.Equal(new[] { "Native3", "Native4" }, Ads.banners.Keys.OrderBy(k => k));
@@ -93,9 +105,12 @@ public class MenuTests : World
 		Assert.Equal(0, levelndscript.totalenemy);
 		Assert.Equal(new[] { "Native1", "Native2" }, Ads.banners.Keys.OrderBy(k => k));
 
+		Menu().mission1();
+		Engine.Frame();
 		Menu().Gotomainmenu();
 		Engine.Frame();
 		Assert.Equal("mainmenu", Application.loadedLevelName);
+		Assert.Equal(new[] { "Native1", "Native2" }, Ads.banners.Keys.OrderBy(k => k));
 
 		Engine.scenes = new[] { "mainmenu", "scene 1" };
 		Application.LoadLevel("scene 1");
