@@ -23,7 +23,7 @@ public class thundermanager : MonoBehaviour
 			gameObject.SetActive(true);				
 			rain.SetActive(true);			
 			gameObject.transform.localScale = new Vector3(0, 0, 0);
-			StartCoroutine(thunderstrom());
+			StartCoroutine(thunderstorm());
 		}else
 		{	gameObject.SetActive(false);		
 			rain.SetActive(false);
@@ -36,20 +36,20 @@ public class thundermanager : MonoBehaviour
 		
 	}
 	
-	IEnumerator thunderstrom()
+	IEnumerator thunderstorm()
 	{
 		while(true){
 			Debug.Log("coroutine called");
-			// Each cycle waits i twice, so flashes come 4.0 to 7.8 seconds apart; t is 0 or 1 and
+			// Each cycle waits twice, so flashes come 4.0 to 7.8 seconds apart; sound is 0 or 1 and
 			// picks the clip.
-			float i = Random.Range(2.0f, 3.9f);
-			int t=Random.Range(0,2);
+			float wait = Random.Range(2.0f, 3.9f);
+			int sound=Random.Range(0,2);
 			
-			yield return new WaitForSeconds (i);
+			yield return new WaitForSeconds (wait);
 			gameObject.transform.localScale = new Vector3(0, 0, 0);
-			yield return new WaitForSeconds (i);
+			yield return new WaitForSeconds (wait);
 			gameObject.transform.localScale = new Vector3(1, 1, 1);
-			if(t==0){
+			if(sound==0){
 				audio.PlayOneShot(thundersound , 0.7F);
 				
 			}else{audio.PlayOneShot(thunder2, 0.7F);}
