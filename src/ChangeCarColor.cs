@@ -4,7 +4,7 @@ public class ChangeCarColor : MonoBehaviour {
 
 		//Default CheckColorSelection = 1 once game start check what is the color in List of color in "LIST CAR PRINTED" if should be onw this parameter
 	public static int CheckColorSelection = 1;
-	private Renderer BlueCarBody;
+	private Renderer CarBodyColor;
 
 	public Renderer BackFlag;
 	public Renderer FrontFlag;
@@ -43,56 +43,56 @@ public class ChangeCarColor : MonoBehaviour {
 		//Coloring Car At the Start Game
 		//Commom RedCarBoday
 		//LIST CAR PRINTED 
-		BlueCarBody = this.gameObject.GetComponent<Renderer>();
+		CarBodyColor = this.gameObject.GetComponent<Renderer>();
 
 
 		if(CheckColorSelection == 1) {
-			BlueCarBody.material = America;
+			CarBodyColor.material = America;
 			FrontFlag.material = FrontFlagAmerica;
 		}
 
 		if (CheckColorSelection == 2) {
-			BlueCarBody.material = Brazil;
+			CarBodyColor.material = Brazil;
 			FrontFlag.material = FrontFlagBrazil;
 		}
 
 		if (CheckColorSelection == 3) {
-			BlueCarBody.material = China;
+			CarBodyColor.material = China;
 			FrontFlag.material = FrontFlagChina;
 		}
 
 		if (CheckColorSelection == 4) {
-			BlueCarBody.material = Germany;
+			CarBodyColor.material = Germany;
 			FrontFlag.material = FrontFlagGermany;
 		}
 
 		if (CheckColorSelection == 5) {
-			BlueCarBody.material = India;
+			CarBodyColor.material = India;
 			FrontFlag.material = FrontFlagIndia;
 		}
 
 		if (CheckColorSelection == 6) {
-			BlueCarBody.material = Japan;
+			CarBodyColor.material = Japan;
 			FrontFlag.material = FrontFlagJapan;
 		}
 
 		if (CheckColorSelection == 7) {
-			BlueCarBody.material = Nato;
+			CarBodyColor.material = Nato;
 			FrontFlag.material = FrontFlagNato;
 		}
 
 		if (CheckColorSelection == 8) {
-			BlueCarBody.material = Pak;
+			CarBodyColor.material = Pak;
 			FrontFlag.material = FrontFlagPak;
 		}
 
 		if (CheckColorSelection == 9) {
-			BlueCarBody.material = Russia;
+			CarBodyColor.material = Russia;
 			FrontFlag.material = FrontFlagRussia;
 		}
 		// Value 10 has no front flag material, so the front flag keeps whatever it showed before.
 		if (CheckColorSelection == 10) {
-			BlueCarBody.material = GreenPlan;
+			CarBodyColor.material = GreenPlan;
 		}
 
 
@@ -104,61 +104,61 @@ public class ChangeCarColor : MonoBehaviour {
 	/// Start.
 	/// </summary>
 	public void AmericaF() {
-		BlueCarBody.material = America;
+		CarBodyColor.material = America;
 		FrontFlag.material = FrontFlagAmerica;
 		CheckColorSelection = 1;
 	}
 
 	public void BrazilF() {
-		BlueCarBody.material = Brazil;
+		CarBodyColor.material = Brazil;
 		FrontFlag.material = FrontFlagBrazil;
 		CheckColorSelection = 2;
 	}
 
 	public void ChinaF() {
-		BlueCarBody.material = China;
+		CarBodyColor.material = China;
 		FrontFlag.material = FrontFlagChina;
 		CheckColorSelection = 3;
 	}
 
 	public void GermanyF() {
-		BlueCarBody.material = Germany;
+		CarBodyColor.material = Germany;
 		FrontFlag.material = FrontFlagGermany;
 		CheckColorSelection = 4;
 	}
 
 	public void IndiaF() {
-		BlueCarBody.material = India;
+		CarBodyColor.material = India;
 		FrontFlag.material = FrontFlagIndia;
 		CheckColorSelection = 5;
 	}
 
 	public void JapanF() {
-		BlueCarBody.material = Japan;
+		CarBodyColor.material = Japan;
 		FrontFlag.material = FrontFlagJapan;
 		CheckColorSelection = 6;
 	}
 
 	public void NatoF() {
-		BlueCarBody.material = Nato;
+		CarBodyColor.material = Nato;
 		FrontFlag.material = FrontFlagNato;
 		CheckColorSelection = 7;
 	}
 
 	public void PakF() {
-		BlueCarBody.material = Pak;
+		CarBodyColor.material = Pak;
 		FrontFlag.material = FrontFlagPak;
 		CheckColorSelection = 8;
 	}
 
 	public void RussiaF() {
-		BlueCarBody.material = Russia;
+		CarBodyColor.material = Russia;
 		FrontFlag.material = FrontFlagRussia;
 		CheckColorSelection = 9;
 	}
 
 	public void BlueColorF() {
 		CheckColorSelection = 10;
-		BlueCarBody.material = GreenPlan;
+		CarBodyColor.material = GreenPlan;
 	}
 }
