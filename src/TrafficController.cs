@@ -19,9 +19,9 @@ public class TrafficController : MonoBehaviour {
 	/// Contact with the bus or other traffic stops this vehicle; the horn sounds only on first
 	/// contact.
 	/// </summary>
-	void OnCollisionEnter(Collision collider)
+	void OnCollisionEnter(Collision collision)
 	{
-		if(collider.gameObject.tag=="bus"||collider.gameObject.tag=="Traffic")
+		if(collision.gameObject.tag=="bus"||collision.gameObject.tag=="Traffic")
 		{
 			gameObject.GetComponent<SWS.splineMove>().ChangeSpeed(0); 
 			
@@ -29,18 +29,18 @@ public class TrafficController : MonoBehaviour {
 
 		}
 	}
-	void OnCollisionStay(Collision collider)
+	void OnCollisionStay(Collision collision)
 	{
-		if(collider.gameObject.tag=="bus"||collider.gameObject.tag=="Traffic")
+		if(collision.gameObject.tag=="bus"||collision.gameObject.tag=="Traffic")
 		{
 			gameObject.GetComponent<SWS.splineMove>().ChangeSpeed(0); 
 			
 
 		}
 	}
-	void OnCollisionExit(Collision collider)
+	void OnCollisionExit(Collision collision)
 	{
-		if(collider.gameObject.tag=="bus"||collider.gameObject.tag=="Traffic")
+		if(collision.gameObject.tag=="bus"||collision.gameObject.tag=="Traffic")
 		{
 			
 			
